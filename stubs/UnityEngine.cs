@@ -92,8 +92,8 @@ public class Transform : Component
 
     public void Translate(float x, float y, float z)
     {
-        double angle = eulerAngles.z * Math.PI / 180;
-        position += new Vector3((float)(x * Math.Cos(angle) - y * Math.Sin(angle)), (float)(x * Math.Sin(angle) + y * Math.Cos(angle)), z);
+        float angle = eulerAngles.z * MathF.PI / 180;
+        position += new Vector3(x * MathF.Cos(angle) - y * MathF.Sin(angle), x * MathF.Sin(angle) + y * MathF.Cos(angle), z);
     }
 }
 
