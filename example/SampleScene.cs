@@ -36,7 +36,6 @@ static class SampleScene
                 {
                     car.SendMessage("Update");
                     camera.SendMessage("LateUpdate");
-                    Time.time += Time.deltaTime;
                 }
                 Console.WriteLine($"car {car.transform.position} {car.transform.eulerAngles.z:F2} {car.GetComponent<SpriteRenderer>().color} camera {camera.transform.position}");
             }

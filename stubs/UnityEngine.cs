@@ -25,9 +25,7 @@ public static class Color
 
 public class Object
 {
-    public float destroyTime;
-
-    public static void Destroy(Object obj, float t) => obj.destroyTime = Time.time + t;
+    public static void Destroy(Object obj, float t) { }
 }
 
 public class GameObject : Object
@@ -105,7 +103,6 @@ public static class Debug
 public static class Time
 {
     public static float deltaTime = 0.02f;
-    public static float time;
 }
 
 public static class Input
